@@ -1,0 +1,9 @@
+namespace TorraVan.POJO
+{
+    class ReceptedData
+    {
+
+        public long Id { get; set;}
+        public string Data { get; set; }
+    }
+}
